@@ -1,0 +1,13 @@
+using System.Collections.Concurrent;
+using Telerik.OpenAccess;
+
+namespace FluentAPI.Model
+{
+    public interface IEntity
+    {
+        /// <summary>
+        /// Every stored record carries this integer id.
+        /// </summary>
+        int Id { get; set; }
+    }
+}
