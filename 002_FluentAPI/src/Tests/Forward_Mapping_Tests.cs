@@ -20,9 +20,9 @@ namespace FluentAPI.Tests
 
         /// <summary>
         /// {0} is filled with databaseName once in fixture setup; the two-second connect timeout
-        /// makes an absent SQLEXPRESS instance fail fast.
+        /// makes an absent PostgreSQL server fail fast.
         /// </summary>
-        private string connectionString = @"Data Source=.\SQLEXPRESS;Initial Catalog={0};Integrated Security=True;Connect Timeout=2;User Instance=False";
+        private string connectionString = "Host=localhost;Database={0};Username=postgres;Password=postgres;Timeout=2";
         private string databaseName = "FluentAPI_Tests";
 
         [TestFixtureSetUp]
@@ -137,15 +137,15 @@ namespace FluentAPI.Tests
             {
                 CreatedBy = "@SampleUser",
                 FileName = "Fake.pdf",
-                FireRisk = HazardLevel.None,
-                HealthRisk = HazardLevel.High,
+                FireRisk = HazardLevel.Minimal,
+                HealthRisk = HazardLevel.Serious,
                 IsArchived = false,
                 ManufacturerAddress = "2044 Recursive loop",
                 ManufacturerName = "A1 Telerik Manufacturing",
                 Name = "JustClean",
                 PartNumber = "9999",
                 ProductState = "Solid",
-                ReactivityHazard = HazardLevel.Extreme,
+                ReactivityHazard = HazardLevel.Severe,
                 SpecialHazard = SpecialHazard.Radioactive,
                 Usage = "Cleaner",
                 Warning = "Should not come in contact with skin."

@@ -1,0 +1,9 @@
+using Telerik.OpenAccess;
+
+namespace FluentAPI.Infastructure
+{
+    public interface IContextFactory
+    {
+        OpenAccessContext Get();
+    }
+}
