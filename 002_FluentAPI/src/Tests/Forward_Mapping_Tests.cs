@@ -125,6 +125,19 @@ namespace FluentAPI.Tests
         }
 
         [Test]
+        public void Should_Create_Location_Without_Company()
+        {
+            var ctx = context.Get();
+
+            // DemoMetadataSource makes foreign keys nullable, so a location is stored with no company.
+            var location = new Location() { Name = "Area 0" };
+            ctx.Add(location);
+            ctx.SaveChanges();
+
+            Assert.IsTrue(location.Id > 0, "An id was not returned");
+        }
+
+        [Test]
         public void Should_Create_MsdsItem()
         {
             var ctx = context.Get();
