@@ -67,9 +67,9 @@ namespace FluentAPI.Tests
                 }
                 catch (Exception e)
                 {
-                    // Failure is logged, not rethrown, so this test passes even when the schema
-                    // was not applied.
+                    // Failure is logged and rethrown, so this test fails when the schema was not applied.
                     logger.Log("Creating test database failed with: {0}", e.Message);
+                    throw;
                 }
             }
             else
