@@ -1,4 +1,3 @@
-using System.Collections.Concurrent;
 using Telerik.OpenAccess;
 
 namespace FluentAPI.Model
